@@ -35,16 +35,17 @@ internal partial class Module1
     internal static int be;
     
     /// <summary>
-    /// The process exit list: its size, and its begin and end, both encoded.
+    /// The process exit list: its size, and its begin and end, both encoded, typed void* like
+    /// __onexitbegin_app_domain.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint bl;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* bm;
+    internal static unsafe void* bm;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* bn;
+    internal static unsafe void* bn;
     
     /// <summary>
     /// Whether the module has per-process initialization: its process exit list.
@@ -160,13 +161,13 @@ internal partial class Module1
     /// global-lock reference that its _initatexit_* took. A list never set up is skipped.
     /// </summary>
     [System.Security.SecurityCriticalAttribute()]
-    private static unsafe void RunExitList(ref delegate*<void>* encodedBegin, ref delegate*<void>* encodedEnd, ref uint size)
+    private static unsafe void RunExitList(ref void* encodedBegin, ref void* encodedEnd, ref uint size)
     {
         if ((encodedBegin == null)) {
             return;
         }
-        delegate*<void>* begin = ((delegate*<void>*)(DecodePointer(encodedBegin)));
-        delegate*<void>* end = ((delegate*<void>*)(DecodePointer(encodedEnd)));
+        void** begin = ((void**)(DecodePointer(encodedBegin)));
+        void** end = ((void**)(DecodePointer(encodedEnd)));
         while ((end > begin)) {
             end -= 1;
             ((delegate*<void>)(DecodePointer(*end)))();

@@ -28,11 +28,15 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
     
+    /// <summary>
+    /// The exit list's bounds are typed void*: Mono aborts on any field or local whose type is a
+    /// pointer to a function pointer.
+    /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void* __onexitbegin_app_domain;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void* __onexitend_app_domain;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe void* _lock;
@@ -354,6 +358,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal static extern unsafe StrPtr* jb(ClientApi* p0);
     
+    [System.Runtime.InteropServices.DllImportAttribute("p4dnhost", EntryPoint="jc", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.Unmanaged))]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal static extern unsafe FileSys* jc(int p0);
@@ -406,6 +411,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal static extern unsafe StrPtr* jo(Options* p0, sbyte p1, sbyte p2, int p3);
     
+    [System.Runtime.InteropServices.DllImportAttribute("p4dnhost", EntryPoint="jp", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.Unmanaged))]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal static extern unsafe void jp(StrBuf* p0, sbyte* p1);
