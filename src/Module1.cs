@@ -986,7 +986,6 @@ internal partial class Module1
     
     internal static unsafe void ClientUserOutputText(ClientUserDelegate* self, sbyte* data, int length)
     {
-        sbyte* p = default(sbyte*);
         string str = default(string);
         byte[]  bytes = default(byte[]);
         System.Text.Encoding encoding = default(System.Text.Encoding);
@@ -999,22 +998,14 @@ internal partial class Module1
             ClientUserRootGet(((q*)((byte*)self + 20))).OutputBinary(bytes);
         }
         else {
-            // The text path ignores length. Decoding stops at the first zero byte, so data must be
-            // zero-terminated here, while the binary path above copies exactly length bytes.
+            // The text path decodes exactly length bytes, as the binary path above copies them;
+            // data need not be zero-terminated.
             encoding = EncodingRootGet(((o*)((byte*)self + 24)));
             if ((data == null)) {
                 str = null;
             }
             else {
-                p = data;
-                if ((*(data) != ((byte)(0)))) {
-                    do {
-                        p += 1;
-                    }
-                    while ((*(p) != ((byte)(0))));
-                }
-                int byteLength = ((int)((p - data)));
-                str = new string(data, 0, byteLength, encoding);
+                str = new string(data, 0, length, encoding);
             }
             ClientUserRootGet(((q*)((byte*)self + 20))).OutputText(str);
         }
