@@ -48,6 +48,23 @@ internal partial class Module1
     internal static unsafe void* bn;
     
     /// <summary>
+    /// The module's start: runs the load stages with a LanguageSupport that carries the current
+    /// stage's message.
+    /// </summary>
+    [System.Security.SecuritySafeCriticalAttribute()]
+    static unsafe Module1()
+    {
+        d.LanguageSupport languageSupport;
+        ConstructLanguageSupport(&languageSupport);
+        try {
+            InitializeLanguageSupport(&languageSupport);
+        }
+        finally {
+            DestructLanguageSupport(&languageSupport);
+        }
+    }
+    
+    /// <summary>
     /// Whether the module has per-process initialization: its process exit list.
     /// </summary>
     internal static bool dl()
