@@ -631,11 +631,11 @@ internal partial class Module1
     [System.Security.SecurityCriticalAttribute()]
     internal static unsafe void InitializeLanguageSupport(d.LanguageSupport* self)
     {
-        // The counter increment and setting blockExuberence sit in the finally of an empty try
+        // The counter increment and setting countRaised sit in the finally of an empty try
         // inside a constrained region, so a thread abort cannot land between them. Cleanup in the
         // catch then runs exactly when the increment happened, which keeps the shared count
         // balanced.
-        bool blockExuberence = false;
+        bool countRaised = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
             // ThrowModuleLoadException reports this message. Later stages overwrite it with their
@@ -646,12 +646,12 @@ internal partial class Module1
             }
             finally {
                 System.Threading.Interlocked.Increment(ref be);
-                blockExuberence = true;
+                countRaised = true;
             }
             ee(self);
         }
         catch (System.Exception innerException) {
-            if (blockExuberence) {
+            if (countRaised) {
                 Cleanup(self, innerException);
             }
             ThrowModuleLoadException(StringRootGet(((g*)(self))), innerException);
@@ -897,12 +897,12 @@ internal partial class Module1
         // 20 and the Encoding handle at byte 24. They must match the native layout exactly, or an
         // unrelated word is read as a GCHandle.
         ClientUserDelegate* temp = ((ClientUserDelegate*)((byte*)self + 24));
-        string  borrow_buffer = default(string);
+        string reply = default(string);
         err = new p4dn.Error(e, EncodingRootGet(((o*)(temp))));
-        // The handler fills borrow_buffer through ref, starting from null. Whatever it leaves
-        // there, null included, is passed on with strbuf and the same encoding.
-        ClientUserRootGet(((q*)((byte*)self + 20))).InputData(ref borrow_buffer, err);
-        gs(strbuf, borrow_buffer, EncodingRootGet(((o*)(temp))));
+        // The handler fills reply through ref, starting from null. Whatever it leaves there, null
+        // included, is passed on with strbuf and the same encoding.
+        ClientUserRootGet(((q*)((byte*)self + 20))).InputData(ref reply, err);
+        gs(strbuf, reply, EncodingRootGet(((o*)(temp))));
         err.Dispose();
     }
     
@@ -910,20 +910,20 @@ internal partial class Module1
     /// The native Error is wrapped with the current encoding only for this call and disposed
     /// afterwards, so the handler must not keep the wrapper.
     /// </summary>
-    internal static unsafe void ClientUserHandleError(ClientUserDelegate* self, Error* err)
+    internal static unsafe void ClientUserHandleError(ClientUserDelegate* self, Error* e)
     {
-        p4dn.Error err2 = default(p4dn.Error);
-        err2 = new p4dn.Error(err, EncodingRootGet(((o*)((byte*)self + 24))));
-        ClientUserRootGet(((q*)((byte*)self + 20))).HandleError(err2);
-        err2.Dispose();
+        p4dn.Error err = default(p4dn.Error);
+        err = new p4dn.Error(e, EncodingRootGet(((o*)((byte*)self + 24))));
+        ClientUserRootGet(((q*)((byte*)self + 20))).HandleError(err);
+        err.Dispose();
     }
     
-    internal static unsafe void ClientUserMessage(ClientUserDelegate* self, Error* err)
+    internal static unsafe void ClientUserMessage(ClientUserDelegate* self, Error* e)
     {
-        p4dn.Error err2 = default(p4dn.Error);
-        err2 = new p4dn.Error(err, EncodingRootGet(((o*)((byte*)self + 24))));
-        ClientUserRootGet(((q*)((byte*)self + 20))).Message(err2);
-        err2.Dispose();
+        p4dn.Error err = default(p4dn.Error);
+        err = new p4dn.Error(e, EncodingRootGet(((o*)((byte*)self + 24))));
+        ClientUserRootGet(((q*)((byte*)self + 20))).Message(err);
+        err.Dispose();
     }
     
     internal static unsafe void ClientUserOutputError(ClientUserDelegate* self, sbyte* errBuf)
@@ -1014,33 +1014,33 @@ internal partial class Module1
     internal static unsafe void ClientUserPrompt(ClientUserDelegate* self, StrPtr* msg, StrBuf* rsp, int noEcho, Error* e)
     {
         sbyte* p = default(sbyte*);
-        string msg2 = default(string);
+        string message = default(string);
         p4dn.Error err = default(p4dn.Error);
-        string  borrow_buffer = null;
+        string reply = null;
         // The first 4 bytes of the StrPtr hold its buffer pointer. This reads that pointer and
         // scans for a terminator instead of using the stored length, so any bytes after an
         // embedded zero are dropped.
         p = ((sbyte*)(*((int*)(msg))));
         System.Text.Encoding encoding = EncodingRootGet(((o*)((byte*)self + 24)));
         if ((p == null)) {
-            msg2 = null;
+            message = null;
         }
         else {
-            sbyte* p_2 = p;
+            sbyte* end = p;
             if ((*(p) != ((byte)(0)))) {
                 do {
-                    p_2 += 1;
+                    end += 1;
                 }
-                while ((*(p_2) != ((byte)(0))));
+                while ((*(end) != ((byte)(0))));
             }
-            int byteLength = ((int)((p_2 - p)));
-            msg2 = new string(p, 0, byteLength, encoding);
+            int byteLength = ((int)((end - p)));
+            message = new string(p, 0, byteLength, encoding);
         }
         err = new p4dn.Error(e, EncodingRootGet(((o*)((byte*)self + 24))));
-        // A nonzero noEcho becomes true. borrow_buffer starts as null, and the handler's reply,
-        // null included, is passed on with rsp and the same encoding.
-        ClientUserRootGet(((q*)((byte*)self + 20))).Prompt(msg2, ref borrow_buffer, ((byte)((noEcho == 0) ? 0 : 1)) != 0, err);
-        gs(rsp, borrow_buffer, EncodingRootGet(((o*)((byte*)self + 24))));
+        // A nonzero noEcho becomes true. reply starts as null, and whatever the handler leaves
+        // there, null included, is passed on with rsp and the same encoding.
+        ClientUserRootGet(((q*)((byte*)self + 20))).Prompt(message, ref reply, ((byte)((noEcho == 0) ? 0 : 1)) != 0, err);
+        gs(rsp, reply, EncodingRootGet(((o*)((byte*)self + 24))));
         err.Dispose();
     }
     
@@ -1081,14 +1081,14 @@ internal partial class Module1
             text = null;
         }
         else {
-            sbyte* p_1 = p;
+            sbyte* end = p;
             if ((*(p) != ((byte)(0)))) {
                 do {
-                    p_1 += 1;
+                    end += 1;
                 }
-                while ((*(p_1) != ((byte)(0))));
+                while ((*(end) != ((byte)(0))));
             }
-            int byteLength = ((int)((p_1 - p)));
+            int byteLength = ((int)((end - p)));
             text = new string(p, 0, byteLength, encoding);
         }
         ClientUserRootGet(((q*)((byte*)self + 20))).Help(text);
@@ -1167,14 +1167,14 @@ internal partial class Module1
         }
         // This is the same scan the callbacks use. Null gives null, an empty string gives "", and
         // only the bytes before the first zero are decoded.
-        sbyte* temp = buffer;
+        sbyte* end = buffer;
         if ((*(buffer) != ((byte)(0)))) {
             do {
-                temp += 1;
+                end += 1;
             }
-            while ((*(temp) != ((byte)(0))));
+            while ((*(end) != ((byte)(0))));
         }
-        int byteLength = ((int)((temp - buffer)));
+        int byteLength = ((int)((end - buffer)));
         return new string(buffer, 0, byteLength, encoding);
     }
 }

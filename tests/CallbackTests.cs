@@ -39,7 +39,7 @@ public class CallbackTests
     /// <summary>
     /// The text as the native side hands it: bytes in the encoding, zero-terminated.
     /// </summary>
-    static byte[] Z(string text, System.Text.Encoding encoding)
+    static byte[] ZeroTerminated(string text, System.Text.Encoding encoding)
     {
         return encoding.GetBytes(text + "\0");
     }
@@ -54,7 +54,7 @@ public class CallbackTests
         ClientUserDelegate cu;
         Error e;
         Module1.ConstructClientUserDelegate(&cu, ui, encoding);
-        fixed (byte* err = Z("fehlt: ä", encoding), info = Z("Datei ö", encoding), help = Z("Hilfe ü", encoding), pause = Z("Pause é", encoding)) {
+        fixed (byte* err = ZeroTerminated("fehlt: ä", encoding), info = ZeroTerminated("Datei ö", encoding), help = ZeroTerminated("Hilfe ü", encoding), pause = ZeroTerminated("Pause é", encoding)) {
             sbyte* helpText = (sbyte*)help;
             Module1.ClientUserOutputError(&cu, (sbyte*)err);
             Module1.ClientUserOutputInfo(&cu, (sbyte)'1', (sbyte*)info);
