@@ -468,8 +468,7 @@ internal partial class Module1
         // The 16-byte native GUID is read field by field: a 4-byte value at offset 0, 2-byte
         // values at offsets 4 and 6, and then single bytes at offsets 8 through 15. The multi-byte
         // fields are read in the process's own byte order.
-        System.Guid result = new System.Guid(((uint)(*((int*)(guid)))), *((ushort*)((byte*)guid + 4)), *((ushort*)((byte*)guid + 6)), *((byte*)guid + 8), *((byte*)guid + 9), *((byte*)guid + 10), *((byte*)guid + 11), *((byte*)guid + 12), *((byte*)guid + 13), *((byte*)guid + 14), *((byte*)guid + 15));
-        return result;
+        return new System.Guid(((uint)(*((int*)(guid)))), *((ushort*)((byte*)guid + 4)), *((ushort*)((byte*)guid + 6)), *((byte*)guid + 8), *((byte*)guid + 9), *((byte*)guid + 10), *((byte*)guid + 11), *((byte*)guid + 12), *((byte*)guid + 13), *((byte*)guid + 14), *((byte*)guid + 15));
     }
     
     [System.Security.SecuritySafeCritical()]
@@ -708,7 +707,7 @@ internal partial class Module1
         // This returns a boxed GCHandle rebuilt from _lock, or null when no lock is stored.
         if ((_lock != null)) {
             System.IntPtr intPtr = new System.IntPtr(_lock);
-            return ((System.ValueType)(System.Runtime.InteropServices.GCHandle.FromIntPtr(intPtr)));
+            return System.Runtime.InteropServices.GCHandle.FromIntPtr(intPtr);
         }
         return null;
     }
@@ -778,13 +777,12 @@ internal partial class Module1
     [System.Security.SecurityCriticalAttribute()]
     internal static unsafe int _initatexit_m()
     {
-        bool expected = true;
-        int result = ((int)(0));
-        if ((AllocGlobalLock() == expected)) {
+        int result = 0;
+        if (AllocGlobalLock()) {
             // This uses the same buffer size and pointer encoding as _initatexit_app_domain. The
             // result stays 0 only when the global lock could not be set up.
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            bm = ((delegate* <void>*)(EncodePointer(ptr.ToPointer())));
+            bm = EncodePointer(ptr.ToPointer());
             bn = bm;
             bl = 32u;
             result = 1;
@@ -796,16 +794,15 @@ internal partial class Module1
     [System.Security.SecurityCriticalAttribute()]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool expected = true;
         // Unlike _initatexit_m, this always returns 1. If the lock cannot be set up, the list
         // fields stay as they were.
-        if ((AllocGlobalLock() == expected)) {
+        if (AllocGlobalLock()) {
             // 128 bytes give 32 slots of 4-byte function pointers in a 32-bit process, which
             // matches the size stored in __exit_list_size_app_domain. The begin pointer is stored
             // encoded and the end starts equal to it, which means an empty list. Both must pass
             // through DecodePointer before use.
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = ((delegate* <void>*)(EncodePointer(ptr.ToPointer())));
+            __onexitbegin_app_domain = EncodePointer(ptr.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
         }
@@ -824,7 +821,7 @@ internal partial class Module1
     {
         // The function-pointer argument carries a metadata token. It is cast to int and resolved
         // against this module into a callable entry point.
-        System.IntPtr fptr = ((System.IntPtr)(ThisModuleHandle().ResolveMethodHandle(((int)(methodToken))).GetFunctionPointer()));
+        System.IntPtr fptr = ThisModuleHandle().ResolveMethodHandle(((int)(methodToken))).GetFunctionPointer();
         return ((delegate* <void*>)(fptr.ToPointer()));
     }
     
@@ -832,7 +829,7 @@ internal partial class Module1
     {
         // The KeepAlive handle is 4 bytes into the delegate. The handler's IsAlive result is
         // returned to native code as 1 or 0.
-        return ((byte)((!KeepAliveRootGet(((n*)((byte*)self + 4))).IsAlive()) ? 0 : 1));
+        return KeepAliveRootGet(((n*)((byte*)self + 4))).IsAlive() ? 1 : 0;
     }
     
     [System.Security.SecurityCriticalAttribute()]
@@ -896,13 +893,12 @@ internal partial class Module1
         // These are fixed byte offsets into the native delegate: the ClientUser handle is at byte
         // 20 and the Encoding handle at byte 24. They must match the native layout exactly, or an
         // unrelated word is read as a GCHandle.
-        ClientUserDelegate* temp = ((ClientUserDelegate*)((byte*)self + 24));
         string reply = default(string);
-        err = new p4dn.Error(e, EncodingRootGet(((o*)(temp))));
+        err = new p4dn.Error(e, EncodingRootGet(((o*)((byte*)self + 24))));
         // The handler fills reply through ref, starting from null. Whatever it leaves there, null
         // included, is passed on with strbuf and the same encoding.
         ClientUserRootGet(((q*)((byte*)self + 20))).InputData(ref reply, err);
-        gs(strbuf, reply, EncodingRootGet(((o*)(temp))));
+        gs(strbuf, reply, EncodingRootGet(((o*)((byte*)self + 24))));
         err.Dispose();
     }
     
@@ -939,11 +935,11 @@ internal partial class Module1
         }
         else {
             p = errBuf;
-            if ((*(errBuf) != ((byte)(0)))) {
+            if ((*(errBuf) != 0)) {
                 do {
                     p += 1;
                 }
-                while ((*(p) != ((byte)(0))));
+                while ((*(p) != 0));
             }
             int byteLength = ((int)((p - errBuf)));
             data = new string(errBuf, 0, byteLength, encoding);
@@ -961,11 +957,11 @@ internal partial class Module1
         }
         else {
             p = data;
-            if ((*(data) != ((byte)(0)))) {
+            if ((*(data) != 0)) {
                 do {
                     p += 1;
                 }
-                while ((*(p) != ((byte)(0))));
+                while ((*(p) != 0));
             }
             int byteLength = ((int)((p - data)));
             str = new string(data, 0, byteLength, encoding);
@@ -1027,11 +1023,11 @@ internal partial class Module1
         }
         else {
             sbyte* end = p;
-            if ((*(p) != ((byte)(0)))) {
+            if ((*(p) != 0)) {
                 do {
                     end += 1;
                 }
-                while ((*(end) != ((byte)(0))));
+                while ((*(end) != 0));
             }
             int byteLength = ((int)((end - p)));
             message = new string(p, 0, byteLength, encoding);
@@ -1039,7 +1035,7 @@ internal partial class Module1
         err = new p4dn.Error(e, EncodingRootGet(((o*)((byte*)self + 24))));
         // A nonzero noEcho becomes true. reply starts as null, and whatever the handler leaves
         // there, null included, is passed on with rsp and the same encoding.
-        ClientUserRootGet(((q*)((byte*)self + 20))).Prompt(message, ref reply, ((byte)((noEcho == 0) ? 0 : 1)) != 0, err);
+        ClientUserRootGet(((q*)((byte*)self + 20))).Prompt(message, ref reply, noEcho != 0, err);
         gs(rsp, reply, EncodingRootGet(((o*)((byte*)self + 24))));
         err.Dispose();
     }
@@ -1055,11 +1051,11 @@ internal partial class Module1
         }
         else {
             p = errBuf;
-            if ((*(errBuf) != ((byte)(0)))) {
+            if ((*(errBuf) != 0)) {
                 do {
                     p += 1;
                 }
-                while ((*(p) != ((byte)(0))));
+                while ((*(p) != 0));
             }
             int byteLength = ((int)((p - errBuf)));
             msg = new string(errBuf, 0, byteLength, encoding);
@@ -1076,17 +1072,17 @@ internal partial class Module1
         System.Text.Encoding encoding = EncodingRootGet(((o*)((byte*)self + 24)));
         // help itself must not be null. Only the string it points to may be null, and in that case
         // the handler receives null.
-        p = ((*(help) == null) ? ((sbyte*)(0)) : *(help));
+        p = *(help);
         if ((p == null)) {
             text = null;
         }
         else {
             sbyte* end = p;
-            if ((*(p) != ((byte)(0)))) {
+            if ((*(p) != 0)) {
                 do {
                     end += 1;
                 }
-                while ((*(end) != ((byte)(0))));
+                while ((*(end) != 0));
             }
             int byteLength = ((int)((end - p)));
             text = new string(p, 0, byteLength, encoding);
@@ -1168,11 +1164,11 @@ internal partial class Module1
         // This is the same scan the callbacks use. Null gives null, an empty string gives "", and
         // only the bytes before the first zero are decoded.
         sbyte* end = buffer;
-        if ((*(buffer) != ((byte)(0)))) {
+        if ((*(buffer) != 0)) {
             do {
                 end += 1;
             }
-            while ((*(end) != ((byte)(0))));
+            while ((*(end) != 0));
         }
         int byteLength = ((int)((end - buffer)));
         return new string(buffer, 0, byteLength, encoding);
